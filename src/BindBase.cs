@@ -42,29 +42,29 @@ namespace SwitchableLeftMenuApp
             {
                 // Lock-free add: combine with a snapshot and publish only if the field still holds
                 // that snapshot, else retry with the value that won.
-                var handler = _propertyChanged;
-                PropertyChangedEventHandler two;
+                var current = _propertyChanged;
+                PropertyChangedEventHandler snapshot;
                 do
                 {
-                    two = handler;
-                    PropertyChangedEventHandler three = (PropertyChangedEventHandler)Delegate.Combine(two, value);
+                    snapshot = current;
+                    PropertyChangedEventHandler combined = (PropertyChangedEventHandler)Delegate.Combine(snapshot, value);
                     // CompareExchange returns the value it found; equal to the snapshot means the
                     // swap took effect and the loop ends.
-                    handler = Interlocked.CompareExchange(ref _propertyChanged, three, two);
-                } while (handler != two);
+                    current = Interlocked.CompareExchange(ref _propertyChanged, combined, snapshot);
+                } while (current != snapshot);
             }
             remove
             {
                 // Same retry loop as add, so concurrent add and remove calls never drop each
                 // other's change.
-                var handler = _propertyChanged;
-                PropertyChangedEventHandler two;
+                var current = _propertyChanged;
+                PropertyChangedEventHandler snapshot;
                 do
                 {
-                    two = handler;
-                    PropertyChangedEventHandler three = (PropertyChangedEventHandler)Delegate.Remove(two, value);
-                    handler = Interlocked.CompareExchange(ref _propertyChanged, three, two);
-                } while (handler != two);
+                    snapshot = current;
+                    PropertyChangedEventHandler remaining = (PropertyChangedEventHandler)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange(ref _propertyChanged, remaining, snapshot);
+                } while (current != snapshot);
             }
         }
     }
