@@ -25,10 +25,9 @@ namespace SwitchableLeftMenuApp
             this.InitializeComponent();
 
             //最初はモックデータを使ってペインを初期化する
-            var sample1 = SampleDataModel.CreateSamplePaneVM();
             // The root level starts in the left column; MainObject stays null until the first
             // drill-down.
-            _viewModel.PastObject = sample1;
+            _viewModel.PastObject = SampleDataModel.CreateSamplePaneVM();
 
             //PaneItemViewModelに共通のトランジション関数をセットする
             PaneItemViewModel.TransitAction = p => transitionOperate(p);
