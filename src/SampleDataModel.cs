@@ -33,7 +33,7 @@ namespace SwitchableLeftMenuApp
 			vm.Title = "商品";
 			vm.BackgroundBrush = new SolidColorBrush(Colors.Blue);
 
-			var item1 = new ObservableCollection<PaneItemViewModel>();
+			var nodes = new ObservableCollection<PaneItemViewModel>();
 			var node1 = new PaneItemViewModel();
 			// Category nodes use -1 as Index and carry a ChildViewModel instead; leaf items get
 			// positive indices 1 to 8.
@@ -52,9 +52,9 @@ namespace SwitchableLeftMenuApp
 				// link back to their parent.
 				node1.ChildViewModel = child;
 			}
-			item1.Add(node1);
+			nodes.Add(node1);
 
-			item1.Add(createNode(4, "わさび"));
+			nodes.Add(createNode(4, "わさび"));
 
 			// The tree is three levels deep: 商品, then セット or 寿司, and under 寿司 the panes 握り and 巻物.
 			var node2 = new PaneItemViewModel();
@@ -92,9 +92,9 @@ namespace SwitchableLeftMenuApp
 				child.Children = child_nodes;
 				node2.ChildViewModel = child;
 			}
-			item1.Add(node2);
+			nodes.Add(node2);
 				
-			vm.Children = item1;
+			vm.Children = nodes;
 				
 			return vm;
 		}
