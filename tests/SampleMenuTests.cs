@@ -40,7 +40,7 @@ namespace SwitchableLeftMenuApp.Tests
             return pane.Children.Single(c => c.Title == title);
         }
 
-        /// <summary>Job 2: the left column opens on the root pane.</summary>
+        /// <summary>The left column opens on the root pane.</summary>
         [Fact]
         public void MenuOpensOnTheRootPane()
         {
@@ -49,7 +49,7 @@ namespace SwitchableLeftMenuApp.Tests
             AssertPane(root, "商品", Colors.Blue, (-1, "セット"), (4, "わさび"), (-1, "寿司"));
         }
 
-        /// <summary>Job 4: a category row of the root pane hands itself, with its child pane, to TransitAction.</summary>
+        /// <summary>A category row of the root pane hands itself, with its child pane, to TransitAction.</summary>
         [Fact]
         public void CategoryRowHandsItsChildPaneToTransitAction()
         {
@@ -63,7 +63,7 @@ namespace SwitchableLeftMenuApp.Tests
             AssertPane(set.ChildViewModel, "セット", Colors.Orange, (1, "松"), (2, "竹"), (3, "梅"));
         }
 
-        /// <summary>Job 5: the category rows of a shown pane open the next level down.</summary>
+        /// <summary>The category rows of a shown pane open the next level down.</summary>
         [Fact]
         public void CategoryRowOfAChildPaneOpensTheNextLevel()
         {
@@ -78,7 +78,7 @@ namespace SwitchableLeftMenuApp.Tests
             AssertPane(_transitted[2].ChildViewModel, "巻物", Colors.Green, (7, "いくら"), (8, "かんぴょう"));
         }
 
-        /// <summary>Job 7: the app sets no CommandAction, so a leaf row does nothing.</summary>
+        /// <summary>The app sets no CommandAction, so a leaf row does nothing.</summary>
         [Fact]
         public void LeafRowWithoutCommandActionDoesNothing()
         {
@@ -89,7 +89,7 @@ namespace SwitchableLeftMenuApp.Tests
             Assert.Empty(_transitted);
         }
 
-        /// <summary>Job 7: a leaf row goes to CommandAction, when a caller sets one, and never to TransitAction.</summary>
+        /// <summary>A leaf row goes to CommandAction, when a caller sets one, and never to TransitAction.</summary>
         [Fact]
         public void LeafRowGoesToCommandActionNotTransitAction()
         {
